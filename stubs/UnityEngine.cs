@@ -18,6 +18,14 @@ namespace UnityEngine
 	}
 
 	/// <summary>
+	/// Stand-in for Unity's mark that has a private field saved with its object
+	/// </summary>
+	[System.AttributeUsage(System.AttributeTargets.Field)]
+	public class SerializeField : System.Attribute
+	{
+	}
+
+	/// <summary>
 	/// Stand-in for Unity's Resources, holding the assets in memory by path
 	/// </summary>
 	public static class Resources

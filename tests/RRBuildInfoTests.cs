@@ -1,6 +1,7 @@
 namespace RR_BuildInfo.Tests
 {
 	using System;
+	using System.Reflection;
 	using UnityEngine;
 	using Xunit;
 
@@ -25,6 +26,18 @@ namespace RR_BuildInfo.Tests
 			Assert.Equal("1.4.2", info.GameVersion);
 			Assert.Equal(scenes, info.Scenes);
 			Assert.Equal(-1, info.Revision);
+		}
+
+		/// <summary>
+		/// Each field of the record is marked to be saved with the asset, as Unity saves no private field without the mark
+		/// </summary>
+		[Fact]
+		public void RecordIsSavedWithTheAsset()
+		{
+			foreach (FieldInfo field in typeof(RRBuildInfo).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+			{
+				Assert.True(field.IsDefined(typeof(SerializeField)), field.Name);
+			}
 		}
 
 		/// <summary>

@@ -13,56 +13,67 @@ namespace RR_BuildInfo
 		/// <summary>
 		/// Int storing the year when the game was built
 		/// </summary>
+		[SerializeField]
 		private int yearOfBuild;
 
 		/// <summary>
 		/// Int storing the month when the game was built
 		/// </summary>
+		[SerializeField]
 		private int monthOfBuild;
 
 		/// <summary>
 		/// Int storing the day when the game was built
 		/// </summary>
+		[SerializeField]
 		private int dayOfBuild;
 
 		/// <summary>
 		/// Int storing the hour when the game was built
 		/// </summary>
+		[SerializeField]
 		private int hourOfBuild;
 
 		/// <summary>
 		/// Int storing the minute when the game was built
 		/// </summary>
+		[SerializeField]
 		private int minuteOfBuild;
 
 		/// <summary>
 		/// Bool storing whether it was a debug build or not
 		/// </summary>
+		[SerializeField]
 		private bool debugBuild;
 
 		/// <summary>
 		/// Bool storing whether it was a cheat build or not
 		/// </summary>
+		[SerializeField]
 		private bool cheatBuild;
 
 		/// <summary>
 		/// Bool storing whether it was an ad test build or not
 		/// </summary>
+		[SerializeField]
 		private bool adTestBuild;
 
 		/// <summary>
 		/// String stroring the game's version
 		/// </summary>
+		[SerializeField]
 		private string gameVersion;
 
 		/// <summary>
 		/// Array of strings storing all the scenes that were built
 		/// </summary>
+		[SerializeField]
 		private string[] scenes;
 
 		/// <summary>
 		/// Revision number, or -1 if not specified
 		/// </summary>
+		[SerializeField]
 		private int revision;
 
 		#endregion
