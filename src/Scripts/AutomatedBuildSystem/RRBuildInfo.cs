@@ -59,7 +59,7 @@ namespace RR_BuildInfo
 		private bool adTestBuild;
 
 		/// <summary>
-		/// String stroring the game's version
+		/// String storing the game's version
 		/// </summary>
 		[SerializeField]
 		private string gameVersion;
